@@ -127,8 +127,7 @@ public class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// A second GameManager destroys itself but still runs the rest of Awake on this frame, because
-    /// there is no return after Destroy.
+    /// A second GameManager destroys itself and stops there.
     /// </summary>
     private void Awake()
     {
@@ -140,6 +139,7 @@ public class GameManager : MonoBehaviour
         else if (instance != this)
         {             
             Destroy(this.gameObject);
+            return;
         }
 
         GameAnalytics.Initialize();
@@ -221,8 +221,7 @@ public class GameManager : MonoBehaviour
     {
         HUDManager.Instance.starScore.text = HUDManager.Instance.starScore.text;
         ArrangeBalls();
-        // At Start the unlock depends only on the loaded best score; the last line enables the
-        // hard button whatever the branch did.
+        // At Start the unlock depends only on the loaded best score.
         if (BestScore >= 50)
         {
             EventLogger.HardmodeUnlocked();
@@ -236,7 +235,6 @@ public class GameManager : MonoBehaviour
             uIHandler.hardStartButton.enabled = false;
             dortTopAcildiMi = false;
         }
-        uIHandler.hardStartButton.enabled = true;
     }
 
     public GameObject cameraContainer;
@@ -378,7 +376,7 @@ public class GameManager : MonoBehaviour
         {
             
         }
-   
+        Save();
     }
     public void GameEndedSignal()
     {
