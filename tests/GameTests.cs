@@ -48,15 +48,15 @@ public class GameTests : IDisposable
     private static ObjectPool Pool(string tag) => PoolManager.Instance.GetPoolWithTag(tag);
     private static GameObject[] Pieces(string tag) => Object.FindObjectsOfType<Collider>().Select(c => c.gameObject).Where(go => go.CompareTag(tag)).ToArray();
     private static BallBehavior[] Balls() => Object.FindObjectsOfType<BallBehavior>(true).Where(b => b.gameObject.name == "Ball(Clone)").ToArray();
+    private static int Effects<T>() where T : Component => Object.FindObjectsOfType<T>(true).Count(e => e.gameObject.name.EndsWith("(Clone)") && e.transform.parent?.gameObject.name == "Ball(Clone)");
     private static float Mixer(string name) => soundScript.Instance.masterMixer.GetFloat(name, out float value) ? value : float.NaN;
 
     [Fact]
     public void LaunchWithoutSaveWakesOneGameWithDefaults()
     {
         Assert.Single(Object.FindObjectsOfType<GameManager>());
-        Assert.All(Balls(), ball => Assert.Equal(new[] { "Mesh", "Shadow(Clone)", "Dust(Clone)", "MusicalNotes(Clone)" },
-            Enumerable.Range(0, ball.transform.childCount).Select(i => ball.transform.GetChild(i).gameObject.name)));
         Assert.Equal(4, Balls().Length);
+        Assert.Equal((4, 8), (Effects<SpriteRenderer>(), Effects<ParticleSystem>()));
         Assert.Single(Object.FindObjectsOfType<BallBehavior>());
         Assert.Equal(new[] { "BEST 0", "LEVEL 0", "0" }, new[] { TextOf("BestScore"), TextOf("Level"), TextOf("StarScore") });
         Assert.NotNull(GameObject.Find("HardLock"));
@@ -321,6 +321,7 @@ public class GameTests : IDisposable
         Engine.Click("SoundToggle");
         Engine.Click("MusicToggle");
         Assert.Equal((-80f, -80f), (Mixer("sfxVol"), Mixer("musicVol")));
+        Assert.Equal("Off", GameObject.Find("SoundToggle").GetComponent<Image>().overrideSprite.name);
         Launch();
         Assert.Equal((-80f, -80f), (Mixer("sfxVol"), Mixer("musicVol")));
         Engine.Click("SoundToggle");

@@ -118,7 +118,6 @@ namespace UnityEngine.UI
     public abstract class Selectable : Behaviour
     {
         public Graphic targetGraphic;
-        public bool interactable = true;
 
         internal abstract void Press();
     }

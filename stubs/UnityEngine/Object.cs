@@ -103,7 +103,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get; }
-        public GameObject gameObject => this;
         public bool activeSelf { get; private set; } = true;
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
         public bool active => activeInHierarchy;
@@ -128,7 +127,7 @@ namespace UnityEngine
             foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public))
             {
                 Type t = f.FieldType;
-                if (f.GetValue(c) == null && !f.IsNotSerialized && (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)
+                if (f.GetValue(c) == null && (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)
                     || t.IsClass && t.IsDefined(typeof(SerializableAttribute), false) && t.Assembly != typeof(object).Assembly))
                     f.SetValue(c, Activator.CreateInstance(t));
             }
@@ -210,7 +209,6 @@ namespace UnityEngine
 
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-        public string tag => gameObject.tag;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
         public bool CompareTag(string tag) => gameObject.CompareTag(tag);
@@ -227,8 +225,6 @@ namespace UnityEngine
         public Quaternion rotation = Quaternion.identity;
 
         public Transform parent { get; private set; }
-        public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
 
         public Vector3 position
         {
