@@ -59,20 +59,13 @@ namespace UnityEngine
             return value;
         }
 
-        public static void Destroy(Object obj)
+        /// <summary>
+        /// Destroys a GameObject with its components and children at once.
+        /// </summary>
+        public static void Destroy(GameObject obj)
         {
-            if (obj is GameObject go)
-            {
-                go.Drop();
-                go.transform.SetParent(null);
-            }
-            else if (obj is Component c)
-            {
-                c.gameObject.components.Remove(c);
-                c.destroyed = true;
-            }
-            else if (!ReferenceEquals(obj, null))
-                obj.destroyed = true;
+            obj.Drop();
+            obj.transform.SetParent(null);
         }
 
         public static void DontDestroyOnLoad(Object target)
