@@ -556,12 +556,12 @@ public class GameManager : MonoBehaviour
         // going from 1.0 to 2.2 adds 0.1 per step.
         float changePerSec = (diff) / 12f;
 
-        // The loop stops only when the float lands near the target within Mathf.Approximately
-        // tolerance, so the steps need to sum cleanly to the gap.
+        // Each step moves toward the target without passing it, so the loop ends on the target even
+        // when float steps do not sum cleanly or a ramp of an earlier run still runs.
         while (!Mathf.Approximately(settings.globalSpeedMultiplier, LevelManager.Instance.gameDefaultSpeed))
         {
             yield return new WaitForSeconds(0.25f);
-            settings.globalSpeedMultiplier += changePerSec;
+            settings.globalSpeedMultiplier = Mathf.MoveTowards(settings.globalSpeedMultiplier, LevelManager.Instance.gameDefaultSpeed, Mathf.Abs(changePerSec));
         }
         yield break;
     }

@@ -48,11 +48,14 @@ public class ObjectPool  {
     }
 	
     /// <summary>
-    /// Each call instantiates a fresh set and drops the old arrays without destroying their
-    /// objects, which stay in the scene.
+    /// Each call destroys the objects of an earlier set and instantiates a fresh one.
     /// </summary>
     public void Prepare(int size)
     {
+        for (int i = 0; objs != null && i < objs.Length; i++)
+        {
+            GameObject.Destroy(objs[i]);
+        }
         objs = new GameObject[size];
         inUseArray = new bool[size];
 

@@ -128,6 +128,10 @@ public class GameTests : IDisposable
         Assert.Equal((3, 0, 12), (GameManager.BALL_MODE, Game.Score, LevelManager.Instance.requiredPointsForPowerUp));
         Assert.Equal(2.5f, Game.cameraContainer.transform.position.y);
         Assert.Equal(1f, Game.settings.globalSpeedMultiplier);
+        Engine.Run(1);
+        Game.GameEndedSignal();
+        Engine.Frame(1 / 60f);
+        Engine.Click("StartButton");
         Engine.Run(3.1f);
         Assert.Equal(1.7f, Game.settings.globalSpeedMultiplier, 4);
     }
@@ -168,6 +172,9 @@ public class GameTests : IDisposable
         star.transform.position = new Vector3(9, 9, -3);
         Engine.Frame(1 / 60f);
         Assert.False(star.activeSelf);
+        Pool("star").GetObject(Vector3.zero);
+        Pool("star").Recreate();
+        Assert.Empty(Pieces("star"));
     }
 
     [Fact]

@@ -43,6 +43,12 @@ namespace UnityEngine
     {
         public static float Pow(float f, float p) => MathF.Pow(f, p);
         public static float Exp(float power) => MathF.Exp(power);
+        public static float Abs(float f) => Math.Abs(f);
+
+        /// <summary>
+        /// Moves current toward target by at most maxDelta, landing on the target when it is near.
+        /// </summary>
+        public static float MoveTowards(float current, float target, float maxDelta) => Math.Abs(target - current) <= maxDelta ? target : current + Math.Sign(target - current) * maxDelta;
 
         /// <summary>
         /// Unity's rule: equal within a millionth of the larger value.
