@@ -23,7 +23,7 @@ public class LicenseContainerScript : MonoBehaviour
         // One row is created per licence entry, in list order.
         for (int i = 0; i < licenseData.Count; i++)
         {
-            GameObject tmp = Instantiate(componentPrototype) as GameObject;
+            GameObject tmp = Instantiate(componentPrototype);
             // worldPositionStays false keeps the prototype's authored local layout under this
             // container.
             tmp.transform.SetParent(this.gameObject.transform, false);
