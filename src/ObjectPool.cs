@@ -73,17 +73,17 @@ public class ObjectPool  {
     /// </summary>
     public GameObject GetObject(Vector3 position)
     {
-        for (int i = objs.Length, j = 0; j < i; j++)
+        for (int i = 0; i < objs.Length; i++)
         {
-            if (!inUseArray[j])
+            if (!inUseArray[i])
             {
-                inUseArray[j] = true;
-                rb = objs[j].GetComponent<Rigidbody>();
+                inUseArray[i] = true;
+                rb = objs[i].GetComponent<Rigidbody>();
                 if (rb != null) rb.angularVelocity = Vector3.zero;
-                objs[j].transform.rotation = _objPrototype.transform.rotation;
-                objs[j].transform.position = position;
-                objs[j].SetActive(true);
-                return objs[j];
+                objs[i].transform.rotation = _objPrototype.transform.rotation;
+                objs[i].transform.position = position;
+                objs[i].SetActive(true);
+                return objs[i];
             }
         }
         return null;
@@ -94,12 +94,12 @@ public class ObjectPool  {
     /// </summary>
     public void PutBack(GameObject obj)
     {
-        for (int i = objs.Length, j = 0; j < i; j++)
+        for (int i = 0; i < objs.Length; i++)
         {
-            if (obj == objs[j])
+            if (obj == objs[i])
             {
                 obj.SetActive(false);
-                inUseArray[j] = false;
+                inUseArray[i] = false;
             }
         }
     }
@@ -124,10 +124,10 @@ public class ObjectPool  {
 
     public void AllBack()
     {
-        for (int i = objs.Length, j = 0; j < i; j++)
+        for (int i = 0; i < objs.Length; i++)
         {
-            objs[j].SetActive(false);
-            inUseArray[j] = false;
+            objs[i].SetActive(false);
+            inUseArray[i] = false;
         }
     }
 }
