@@ -22,9 +22,7 @@ public class PlayerData {
     /// remaining-ball pairs.
     /// </summary>
     public PlayerData () {
-        List<ushort> tempList = new List<ushort>();
-        tempList.Add(0);
-        boughtCharacterIDs = tempList;
+        boughtCharacterIDs = new List<ushort> { 0 };
         idRemainingPair = new List<IdBallPair>();
     }
 
