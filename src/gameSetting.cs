@@ -108,6 +108,6 @@ public class gameSetting : MonoBehaviour
     private bool ConvertFloatToBool(float value)
     {
         //true means 0 volume
-        return value == 0 ? true : false;
+        return value == 0;
     }
 }
