@@ -28,9 +28,6 @@ public class LevelManager : MonoBehaviour
     void Start()
     {
         this.gameManager = FindObjectOfType<GameManager>();
-        for (int i = 10; i < 30; i++)
-        {
-        }
     }
     #endregion
 
