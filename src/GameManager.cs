@@ -239,7 +239,7 @@ public class GameManager : MonoBehaviour
 
     public GameObject cameraContainer;
     private Vector3 cameraContainerDisplaceVector = Vector3.up;
-    private Vector3 cameraConatinerHorizontalDisplaceVector = Vector3.right;
+    private Vector3 cameraContainerHorizontalDisplaceVector = Vector3.right;
 
     /// <summary>
     /// Initialize the game objects, isplay and set their components for later use.
@@ -276,9 +276,9 @@ public class GameManager : MonoBehaviour
 
                 if (musicalNotesParticles)
                 {
-                    ParticleSystem newDust = Instantiate(musicalNotesParticles);
-                    newDust.gameObject.SetActive(false);
-                    ballBehaviors[i].SetMusicalNotesParticle(newDust);
+                    ParticleSystem newMusicalNotes = Instantiate(musicalNotesParticles);
+                    newMusicalNotes.gameObject.SetActive(false);
+                    ballBehaviors[i].SetMusicalNotesParticle(newMusicalNotes);
                 }
 
 
